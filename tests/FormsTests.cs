@@ -169,6 +169,20 @@ namespace KontrolaDokladu.Tests {
         }
 
         [Fact]
+        public void DoneAfterAFailedLoadWritesNothing() {
+            DatabaseClient.ExecuteNonQuery("DELETE FROM ADhist");
+            DatabaseClient.ExecuteNonQuery("ALTER TABLE SKPVpol RENAME TO SKPVpol_hidden");
+            try {
+                ItemsForm items = new ItemsForm("V0001", 1, DocForm.DocType.SKPV);
+                Caption(() => Show(items));
+                Get<Button>(items, "buttonDone").PerformClick();
+            } finally {
+                DatabaseClient.ExecuteNonQuery("ALTER TABLE SKPVpol_hidden RENAME TO SKPVpol");
+            }
+            Assert.Equal("", History());
+        }
+
+        [Fact]
         public void BackAndEscapeCloseTheDocumentAndWriteNothing() {
             DatabaseClient.ExecuteNonQuery("DELETE FROM ADhist");
             bool[] open = new bool[2];

@@ -252,6 +252,10 @@ namespace KontrolaDokladu {
         }
 
         private void buttonDone_Click(object sender, EventArgs e) {
+            // The lines failed to load (the error was shown then), so there is nothing to check.
+            if (_items == null) {
+                return;
+            }
             string sqlQuery = string.Empty;
             if(_typ == DocForm.DocType.SKPV) {
                 sqlQuery = @"INSERT INTO ADhist (RefAg, RefAD, Datum, Termin, Akce, Text1, RelAgID, Text2)
