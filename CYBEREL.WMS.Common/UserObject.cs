@@ -16,7 +16,7 @@ namespace CYBEREL.WMS.Common
 
         private static UserObject _instance;
         /// <summary>
-        /// 1. public readonly property Instance
+        /// The one instance, created on first use.
         /// </summary>
         public static UserObject Instance {
             get {
@@ -42,9 +42,8 @@ namespace CYBEREL.WMS.Common
             Admin = false;
         }
         public void Login(string login, string version) {
-            string _query = string.Empty;
-            _query = "SELECT ID, IDS, Text, Admin " +
-                     "FROM CYBEREL_WMS.dbo.Users WHERE IDS = @Login";
+            string _query = "SELECT ID, IDS, Text, Admin " +
+                            "FROM CYBEREL_WMS.dbo.Users WHERE IDS = @Login";
             // The login is passed as a parameter, not spliced into the SQL text; only the first
             // result table is read.
             DataTable users = DatabaseClient.ExecuteQuery(_query, new SQLParameter[] { new SQLParameter() { Name = "@Login", Value = login } }).Tables[0];
