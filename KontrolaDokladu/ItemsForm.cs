@@ -23,19 +23,19 @@ namespace KontrolaDokladu {
         /// typ chooses the header text and which tables are read. SKPV is shown as an issue
         /// document; any other value is shown as a transfer.
         /// </summary>
-        public ItemsForm(string cisloFA, int sklad, DocForm.DocType typ) {
+        public ItemsForm(string cisloDoc, int sklad, DocForm.DocType typ) {
             InitializeComponent();
-            _cisloDoc = cisloFA;
+            _cisloDoc = cisloDoc;
             _sklad = sklad;
             _typ = typ;
             // na konec labelu zobrazime aktualni jmeno
             statusLabel.Text = "Přihlášen: " + UserObject.Instance.UserName;
 
-            // na nadpis zobrazime cislo FA
+            // na nadpis zobrazime cislo dokladu
             if (_typ == DocForm.DocType.SKPV) {
-                headerLabel.Text = "Výdejka č. " + cisloFA;
+                headerLabel.Text = "Výdejka č. " + cisloDoc;
             } else {
-                headerLabel.Text = "Převodka č. " + cisloFA;
+                headerLabel.Text = "Převodka č. " + cisloDoc;
             }
 
             // Nastavime aktivitu textovych poli pro zadani mnozstvi
@@ -270,18 +270,18 @@ namespace KontrolaDokladu {
             foreach (DataRow it in _items.Select("KontrolPoc <> VPrKontrolPoc OR KontrolPoc <> Mnozstvi")) {
                 somethingChanged = true;
                 decimal controlCount = Convert.ToDecimal(it["KontrolPoc"]);
-                decimal originalWriten = Convert.ToDecimal(it["VPrKontrolPoc"]);
+                decimal originalWritten = Convert.ToDecimal(it["VPrKontrolPoc"]);
                 decimal neededAmount = Convert.ToDecimal(it["Mnozstvi"]);
 
                 string text = String.Empty;
                 // The branches cover which of the two comparisons fail; the filter guarantees that
                 // at least one does.
-                if (controlCount != neededAmount && originalWriten != controlCount) {
-                    text = it["Kod"].ToString() + " - Konrolní množství " + controlCount + " " + it["MJ"] + " neodpovídá vykrytému množství " + originalWriten + " " + it["MJ"] + " ani celkovému množsví " + neededAmount + " " + it["MJ"] + ".";
+                if (controlCount != neededAmount && originalWritten != controlCount) {
+                    text = it["Kod"].ToString() + " - Konrolní množství " + controlCount + " " + it["MJ"] + " neodpovídá vykrytému množství " + originalWritten + " " + it["MJ"] + " ani celkovému množsví " + neededAmount + " " + it["MJ"] + ".";
                 } else if (controlCount != neededAmount) {
                 	text = it["Kod"].ToString() + " - Konrolní množství " + controlCount + " " + it["MJ"] + " neodpovídá celkovému množsví " + neededAmount + " " + it["MJ"] + ".";
-                } else if (controlCount != originalWriten) {
-                	text = it["Kod"].ToString() + " - Konrolní množství " + controlCount + " " + it["MJ"] + " neodpovídá vykrytému množství " + originalWriten + " " + it["MJ"] + ".";
+                } else if (controlCount != originalWritten) {
+                	text = it["Kod"].ToString() + " - Konrolní množství " + controlCount + " " + it["MJ"] + " neodpovídá vykrytému množství " + originalWritten + " " + it["MJ"] + ".";
                 }
                 DatabaseClient.ExecuteNonQuery(sqlQuery, new SQLParameter("Text", text), new SQLParameter("User", UserObject.Instance.UserName), new SQLParameter("cisloDoc", _cisloDoc));
             }
