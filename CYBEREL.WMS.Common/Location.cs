@@ -102,9 +102,9 @@ namespace CYBEREL.WMS.Common
                 Regex reg = new Regex(@"\[([a-z]+)\:([0-9]+)\]", RegexOptions.IgnoreCase);
                 // A segment named twice keeps the last length given. Names other than the five get
                 // no length, but they stay in _formatString as literal text.
-                MatchCollection lenghMatches = reg.Matches(AutoFormatString);
+                MatchCollection lengthMatches = reg.Matches(AutoFormatString);
 
-                foreach (Match regMatch in lenghMatches)
+                foreach (Match regMatch in lengthMatches)
                 {
                     if (regMatch.Groups.Count > 1)
                     {
