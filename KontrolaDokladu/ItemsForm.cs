@@ -62,7 +62,7 @@ namespace KontrolaDokladu {
                             // Jdeme rucne zadavat mnozstvi
                             numericUpDownAmount.Focus();
                             // Pri zapoceti psani se vzdy vyrovna na 0
-                            if(Environment.OSVersion.Platform.ToString() == "WinCE")
+                            if(Environment.OSVersion.Platform == PlatformID.WinCE)
                                 FormsHelpers.NumericUpDownSelectAll(numericUpDownAmount);
                         } else {
                             // Nemusime rucne zadavat
@@ -231,7 +231,7 @@ namespace KontrolaDokladu {
 
         private void ItemsForm_Load(object sender, EventArgs e) {
             // Pro PocketPC pustime form naplnou obrazovku
-            if (Environment.OSVersion.Platform.ToString() == "WinCE") {
+            if (Environment.OSVersion.Platform == PlatformID.WinCE) {
                 // Maximize form
                 this.Height = Screen.PrimaryScreen.Bounds.Height;
                 this.Width = Screen.PrimaryScreen.Bounds.Width;
